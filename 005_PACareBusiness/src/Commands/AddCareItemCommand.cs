@@ -1,0 +1,15 @@
+using PaCommandRequestCommon;
+
+namespace PACareBusiness.Commands
+{
+    /// <summary>
+    /// Command carrying the identifier of a care item to add; ID may be null.
+    /// </summary>
+    public class AddCareItemCommand: ICommand
+    {
+        private string _id;
+
+        public string ID { get { return _id; } set { _id = value; } }
+
+    }
+}

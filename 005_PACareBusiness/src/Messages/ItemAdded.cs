@@ -1,0 +1,14 @@
+using PaCommandRequestCommon;
+
+namespace PACareBusiness.Messages
+{
+    /// <summary>
+    /// Event announcing an added care item; it carries only the identifier.
+    /// </summary>
+    public class ItemAdded: IEvent
+    {
+        private string _id;
+
+        public string ID { get { return _id; } set { _id = value; } }
+    }
+}
