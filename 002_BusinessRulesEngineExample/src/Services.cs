@@ -1,4 +1,4 @@
-using BMMessenger;
+using PaHandler;
 
 namespace BusinessRulesEngineExample
 {

@@ -5,7 +5,7 @@ using BMCommonInterfaces;
 using BMCommonInterfaces.CommonMessages;
 using BMInterestedItemsBusiness.Messages;
 using BMInterestedItemsBusiness.Rules.Engine;
-using BMMessenger;
+using PaHandler;
 using System.Collections.ObjectModel;
 
 namespace BMInterestedItemsBusiness

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PaCommandRequestCommon;
+using BMCommonInterfaces;
 
 namespace PaHandler
 {

@@ -22,7 +22,7 @@ namespace PAInterestedItemsBusiness
 
         internal List<SureItem> _SureItems { get; private set; }
 
-        internal Person _basketholder { get; private set; }
+        internal Person _basketholder { get; set; }
 
         internal ValidationHelper _validationhelper { get; private set; }
 

@@ -1,4 +1,4 @@
-using PaCommandRequestCommon;
+using BMCommonInterfaces;
 
 namespace PACareBusiness.Commands
 {

@@ -1,7 +1,7 @@
 using System;
 using PACareBusiness.Commands;
 using PACareBusiness.Messages;
-using PaCommandRequestCommon;
+using BMCommonInterfaces;
 
 namespace PACareBusiness.Handlers
 {

@@ -1,5 +1,5 @@
 using System;
-using PaCommandRequestCommon;
+using BMCommonInterfaces;
 
 namespace PAInterestedItemsBusiness.Commands
 {

@@ -1,12 +1,12 @@
 using System;
 using PAInterestedItemsBusiness.Rules.Engine;
-using PaCommandRequestCommon;
+using BMCommonInterfaces;
 using PAInterestedItemsBusiness.Commands;
 using PAInterestedItemsBusiness.Messages;
 
 namespace PAInterestedItemsBusiness.Handlers
 {
-    public class ItemHandler : IHandleCommand<AddCareItemCommand>, IHandleCommand<RemoveCareItemCommand>, IHandleEvent<ItemAdded>
+    public class ItemHandler : IHandleCommand<AddCareItemCommand>, IHandleCommand<RemoveCareItemCommand>, IHandleCommand<AddPersonCommand>, IHandleEvent<ItemAdded>
     {
 
         private IRepository<Basket> _repository;
@@ -44,6 +44,12 @@ namespace PAInterestedItemsBusiness.Handlers
             
             
         }
+        public void Handle(AddPersonCommand source)
+        {
+            // No rule here: the add rules check the holder's name.
+            _repository.GetById(source.ID)._basketholder = new Person { Name = source.Name };
+        }
+
         public void Handle(RemoveCareItemCommand source)
         {
             Console.WriteLine(source.ID);
