@@ -1,11 +1,15 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using PaHandler;
 using Xunit;
+using BM = BMInterestedItemsBusiness;
 
 namespace BusinessRulesEngineExample.Tests
 {
     /// <summary>
-    /// One test a job, each typed into Program.Main as a user does; one class, since the console is shared.
+    /// One test a job, each typed into Program.Main as a user does, and adds on two threads; one class, since the console is shared.
     /// </summary>
     public class ProgramTests
     {
@@ -23,6 +27,24 @@ namespace BusinessRulesEngineExample.Tests
         {
             Assert.Equal(new[] { "11", "11", "You cannot add an item with the same serial twice" },
                 Run("addphone 1 111", "addphone 1 222", "addphone 1 111"));
+        }
+
+        [Fact]
+        public void AddPhones_OnTwoThreads_EachCommandChecksItsOwnSerial()
+        {
+            Task<int>[] threads = Enumerable.Range(0, 2).Select(t => Task.Factory.StartNew(() =>
+            {
+                var baskets = new Repository<BM.Basket>(() => new BM.Basket(new MessageProcessor()));
+                var handler = new BM.Handlers.ItemHandler(baskets);
+                for (int i = 0; i < 20000; i++)
+                {
+                    handler.Handle(new BM.Commands.AddPhoneItemCommand { ID = i.ToString(), Imei = t + "-" + i });
+                    handler.Handle(new BM.Commands.AddPhoneItemCommand { ID = i.ToString(), Imei = t + "-" + i });
+                }
+                return Enumerable.Range(0, 20000).Sum(i => baskets.GetById(i.ToString()).PhoneItems().Count());
+            }, TaskCreationOptions.LongRunning)).ToArray();
+
+            Assert.Equal(new[] { 20000, 20000 }, Task.WhenAll(threads).Result);
         }
 
         [Fact]

@@ -48,8 +48,9 @@ namespace BMInterestedItemsBusiness.Handlers
         #endregion
 
         /// <summary>
-        /// Static, so concurrent add commands on different handlers share and overwrite this value.
+        /// One per thread, so concurrent add commands on any handlers each check their own serial.
         /// </summary>
+        [ThreadStatic]
         private static Func<String> GetImei;
         public void Handle(AddPhoneItemCommand source)
         {
