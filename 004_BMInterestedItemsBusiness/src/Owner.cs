@@ -14,7 +14,7 @@ namespace BMInterestedItemsBusiness
         /// <summary>
         /// Rule used by the owner checks; an empty or null name fails with a message.
         /// </summary>
-        public Func<Owner, ValidationResult> NotNullNamc = x => !string.IsNullOrEmpty(x.Name)?ValidationResult.Success:ValidationResult.Failure("The owner of the basket has no name!");
+        public Func<Owner, ValidationResult> NotNullName = x => !string.IsNullOrEmpty(x.Name)?ValidationResult.Success:ValidationResult.Failure("The owner of the basket has no name!");
     }
 
 }

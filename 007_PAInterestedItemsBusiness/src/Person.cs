@@ -8,7 +8,7 @@ namespace PAInterestedItemsBusiness
         public String Name { get; set; }
         internal Person() { }
 
-        public Func<Person, ValidationResult> NotNullNamc = (x) =>
+        public Func<Person, ValidationResult> NotNullName = (x) =>
         {
             // A null or empty name fails; any other string, even whitespace, passes.
             if (!String.IsNullOrEmpty(x.Name)) 

@@ -37,13 +37,13 @@ namespace BMInterestedItemsBusiness.Handlers
         static Func<Basket, IEnumerable<string>> addownerrules = ValidationPair.Init<Basket>(() => new ValidationResults())
                                               .Bind(x => x.HasBasketOwner())
                                               .Bind(x => x._basketowner)
-                                              .Bind(o => o.NotNullNamc(o))
+                                              .Bind(o => o.NotNullName(o))
                                               .Return();
         static Func<Basket, IEnumerable<string>> saveitemrules = ValidationPair.Init<Basket>(() => new ValidationResults())
                                               .Bind(x => x.HasItems())
                                               .Bind(x => x.HasBasketOwner())
                                               .Bind(x => x._basketowner)
-                                              .Bind(o => o.NotNullNamc(o))
+                                              .Bind(o => o.NotNullName(o))
                                               .Return();
         #endregion
 

@@ -19,7 +19,7 @@ namespace PAInterestedItemsBusiness.Handlers
                 .Then((x) => x.HasPolicyOwner())
                 .Then((x) => x.CanAdd())
                 .Then(x => x._basketholder)
-                .Then(x => x.NotNullNamc(x));
+                .Then(x => x.NotNullName(x));
 
         public ItemHandler(IRepository<Basket> repository)
         {         

@@ -36,7 +36,7 @@ namespace BMInterestedItemsBusiness.Rules.Engine
 
 				ValidationResult rules = func(res.Val);
 				if (rules != null && !rules.Valid)
-					res.State.Errors.Add(rules.Mgs);
+					res.State.Errors.Add(rules.Msg);
 				return res;
 			};
 		}
@@ -76,7 +76,7 @@ namespace BMInterestedItemsBusiness.Rules.Engine
 				{
 					ValidationResult x = func(item);
 					if (x != null && !x.Valid)
-						res.State.Errors.Add(x.Mgs);
+						res.State.Errors.Add(x.Msg);
 				}
 				return res;
 			};

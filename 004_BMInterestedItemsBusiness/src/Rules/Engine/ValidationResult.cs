@@ -6,7 +6,7 @@ namespace BMInterestedItemsBusiness.Rules.Engine
     {
         public bool Valid
         { get; private set; }
-        public string Mgs
+        public string Msg
         { get; private set; }
 
         /// <summary>
@@ -17,13 +17,13 @@ namespace BMInterestedItemsBusiness.Rules.Engine
         {
             Valid = valid;
             if(!Valid)
-                Mgs = "Invalid";
+                Msg = "Invalid";
         }
 
         public ValidationResult(bool valid, string msg)
         {
             Valid = valid;
-            Mgs = msg;
+            Msg = msg;
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace PAInterestedItemsBusiness.Rules.Engine
        
         public bool Valid { get;private set; }
 
-        public string Mgs { get; private set; }
+        public string Msg { get; private set; }
 
         /// <summary>
         /// A failure made without a message gets "Invalid" so an error is still recorded.
@@ -20,12 +20,12 @@ namespace PAInterestedItemsBusiness.Rules.Engine
         public ValidationResult(bool valid)
         {
             Valid = valid;
-            if (!Valid) Mgs = "Invalid";
+            if (!Valid) Msg = "Invalid";
         }
         public ValidationResult(bool valid,String msg)
         {
             Valid = valid;
-            Mgs = msg;
+            Msg = msg;
         }
     }
 }

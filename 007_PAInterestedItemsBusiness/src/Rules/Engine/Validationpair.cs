@@ -75,7 +75,7 @@ namespace PAInterestedItemsBusiness.Rules.Engine
                     // A null result counts as a pass.
                     if (result != null && !result.Valid)
                     {
-                        p.State.Errors.Add(result.Mgs);
+                        p.State.Errors.Add(result.Msg);
                     }
 
                     return p;
@@ -118,7 +118,7 @@ namespace PAInterestedItemsBusiness.Rules.Engine
 
                     if (result != null && !result.Valid)
                     {
-                        p.State.Errors.Add(result.Mgs);
+                        p.State.Errors.Add(result.Msg);
                     }
 
                 }
