@@ -46,8 +46,7 @@ namespace BMInterestedItemsBusiness
             // Only additions raise ItemAdded; removals and resets publish nothing.
             if(e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add)
             {
-                ItemAdded iAdded = new ItemAdded() {ID = "11"};
-                _messenger.Publish(iAdded);
+                _messenger.Publish(new ItemAdded() {ID = "11"});
             }
         }
         #endregion

@@ -55,16 +55,14 @@ namespace PAInterestedItemsBusiness
         /// </summary>
         internal bool Validate(ValidationPair.ToValidationPaired<Basket, object, ValidationResults> basketrules)
         {
-            List<string> errors = basketrules(this).State.TheErrors;
-            return (errors.Count == 0);
+            return basketrules(this).State.TheErrors.Count == 0;
         }
 
         void _CareItems_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (e.Action == NotifyCollectionChangedAction.Add)
             {
-                var b = new ItemAdded() { ID = "11" };
-                _messenger.Publish(b);
+                _messenger.Publish(new ItemAdded() { ID = "11" });
             }
         }
 
