@@ -9,7 +9,7 @@ using BM = BMInterestedItemsBusiness;
 namespace BusinessRulesEngineExample.Tests
 {
     /// <summary>
-    /// One test a job, each typed into Program.Main as a user does, and adds on two threads; one class, since the console is shared.
+    /// Each typed command through Program.Main as a user types it, and adds on two threads; one class, since the console is shared.
     /// </summary>
     public class ProgramTests
     {
