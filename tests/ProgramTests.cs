@@ -30,7 +30,7 @@ namespace BusinessRulesEngineExample.Tests
         }
 
         [Fact]
-        public void AddPhones_OnTwoThreads_EachCommandChecksItsOwnSerial()
+        public async Task AddPhones_OnTwoThreads_EachCommandChecksItsOwnSerial()
         {
             Task<int>[] threads = Enumerable.Range(0, 2).Select(t => Task.Factory.StartNew(() =>
             {
@@ -44,7 +44,7 @@ namespace BusinessRulesEngineExample.Tests
                 return Enumerable.Range(0, 20000).Sum(i => baskets.GetById(i.ToString()).PhoneItems().Count());
             }, TaskCreationOptions.LongRunning)).ToArray();
 
-            Assert.Equal(new[] { 20000, 20000 }, Task.WhenAll(threads).Result);
+            Assert.Equal(new[] { 20000, 20000 }, await Task.WhenAll(threads));
         }
 
         [Fact]
